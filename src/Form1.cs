@@ -63,11 +63,11 @@ namespace ZalleDor
         {
             VariablesWatchListRecords result = WatchListRecords.WatchlistRecords.Find(
 
-                delegate (VariablesWatchListRecords bk)
+                delegate (VariablesWatchListRecords record)
                 {
                     // The match is exact and case-sensitive. With duplicate calls, the first
                     // record in file order wins.
-                    return bk.Call == Callsign;
+                    return record.Call == Callsign;
                 }
             );
             // An unlisted call and a listed call with an empty note both return "".
@@ -83,9 +83,9 @@ namespace ZalleDor
             {
                 VariablesWatchListRecords result = WatchListRecords.WatchlistRecords.Find(
 
-                    delegate (VariablesWatchListRecords bk)
+                    delegate (VariablesWatchListRecords record)
                     {
-                        return bk.Call == Callsign;
+                        return record.Call == Callsign;
                     }
                 );
                 if (result != null)
